@@ -509,7 +509,7 @@ public class Stage3 : MonoBehaviour {
 			gameManagerObj.goGalleryItem = null;
 		}
 		
-		gameManagerObj.methodObj.WaitForBlackOut(1.0F);
+		gameManagerObj.methodObj.StartCoroutine("WaitForBlackOut", 1.0F);
 		destroyYesNoButton();
 		gameManagerObj.bMoveOKFlg = false;
 		yield return new WaitForSeconds(1.0F);
@@ -539,7 +539,7 @@ public class Stage3 : MonoBehaviour {
 	public IEnumerator returnBg1() {
 		bRisuTapOkFlg = false;
 		destroyYesNoButton();
-		gameManagerObj.methodObj.WaitForBlackOut(1.0F);
+		gameManagerObj.methodObj.StartCoroutine("WaitForBlackOut", 1.0F);
 		yield return new WaitForSeconds(1.0F);
 		allObjDestroy();
 		footerViewChangeClick(1); //issue 63
