@@ -21,6 +21,25 @@ public sealed class Play
 		Player.Start(scene, Prefs, s => { });
 	}
 
+	// Plays a way file of tests/Rooms (the commands a player would pipe into the host) from its room.
+	public static Play Way(string room, string file)
+	{
+		var dir = new DirectoryInfo(AppContext.BaseDirectory);
+		while (!Directory.Exists(Path.Combine(dir.FullName, "tests", "Rooms"))) dir = dir.Parent;
+		var play = new Play(room);
+		foreach (var line in File.ReadAllLines(Path.Combine(dir.FullName, "tests", "Rooms", file + ".txt"))) Player.Do(line);
+		return play;
+	}
+
+	// The stage was cleared: saved as cleared, and ClearScene loaded showing it; no error line.
+	public void Cleared(int stage)
+	{
+		Assert.True(Saw("load level ClearScene"));
+		Assert.Equal(stage, GameinfoScript.getClearStage());
+		Assert.True(Saw("sprite UI Root/Panel/StageName = StageStart_" + stage));
+		NoErrors();
+	}
+
 	public Play Do(params string[] commands)
 	{
 		foreach (var c in commands) Player.Do(c);

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using Xunit;
 
 public class Room001Tests
@@ -8,14 +6,8 @@ public class Room001Tests
 	[Fact]
 	public void Room001CanBeEscaped()
 	{
-		var dir = new DirectoryInfo(AppContext.BaseDirectory);
-		while (!Directory.Exists(Path.Combine(dir.FullName, "tests", "Rooms"))) dir = dir.Parent;
-		var play = new Play("Room001");
-		foreach (var line in File.ReadAllLines(Path.Combine(dir.FullName, "tests", "Rooms", "Room001.txt"))) Player.Do(line);
+		var play = Play.Way("Room001", "Room001");
 		Assert.True(play.Saw("label UI Root/Panel/Serif(Clone)/Text = Common row 0"));  // the thorns refused the scissors not chosen
-		Assert.True(play.Saw("load level ClearScene"));
-		Assert.Equal(1, GameinfoScript.getClearStage());
-		Assert.True(play.Saw("sprite UI Root/Panel/StageName = StageStart_1"));
-		play.NoErrors();
+		play.Cleared(1);
 	}
 }

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -8,10 +6,7 @@ public class Room007Tests
 {
 	static Play Way(string file)
 	{
-		var dir = new DirectoryInfo(AppContext.BaseDirectory);
-		while (!Directory.Exists(Path.Combine(dir.FullName, "tests", "Rooms"))) dir = dir.Parent;
-		var play = new Play("Room007");
-		foreach (var line in File.ReadAllLines(Path.Combine(dir.FullName, "tests", "Rooms", file + ".txt"))) Player.Do(line);
+		var play = Play.Way("Room007", file);
 		Assert.True(play.Saw("label UI Root/Panel/Serif(Clone)/Text = Common row 88")); // the wrong code left the shelf locked
 		return play;
 	}
