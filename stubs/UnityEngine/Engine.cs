@@ -47,11 +47,12 @@ namespace UnityEngine
 		public static IEnumerable<GameObject> Roots() { return SceneObjects().Where(o => o.transform.parent == null); }
 		public static string PathOf(Transform t) { return t.parent == null ? t.gameObject.name : PathOf(t.parent) + "/" + t.gameObject.name; }
 
+		// Unity's GetComponent(string) takes a class name: the game's own, or one of the engine's (BoxCollider).
 		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 		public static Type TypeNamed(string name)
 		{
 			if (!types.TryGetValue(name, out var t))
-				types[name] = t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(x => x != null);
+				types[name] = t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name) ?? a.GetType("UnityEngine." + name)).FirstOrDefault(x => x != null);
 			return t;
 		}
 
