@@ -51,7 +51,7 @@ namespace UnityEngine
 		public static Type TypeNamed(string name)
 		{
 			if (!types.TryGetValue(name, out var t))
-				types[name] = t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name)).FirstOrDefault(x => x != null);
+				types[name] = t = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(name) ?? a.GetType("UnityEngine." + name)).FirstOrDefault(x => x != null);
 			return t;
 		}
 
