@@ -7,7 +7,6 @@ public abstract class UIWidget : MonoBehaviour
 {
 	public float alpha = 1f;
 	public int depth;
-	public Color color = new Color(1f, 1f, 1f);
 }
 
 public class UIAtlas : MonoBehaviour { }

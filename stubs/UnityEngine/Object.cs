@@ -211,7 +211,6 @@ namespace UnityEngine
 			return Engine.StartCoroutine(this, routine, methodName);
 		}
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this, null); }
 		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
 	}
 }

@@ -12,8 +12,6 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3(float x, float y) : this(x, y, 0f) { }
-		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -30,7 +28,6 @@ namespace UnityEngine
 	public struct Quaternion
 	{
 		public Vector3 eulerAngles;
-		public static Quaternion identity { get { return new Quaternion(); } }
 		public static Quaternion Euler(Vector3 euler) { return new Quaternion { eulerAngles = euler }; }
 	}
 
@@ -38,12 +35,6 @@ namespace UnityEngine
 	{
 		public float x, y, width, height;
 		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-	}
-
-	public struct Color
-	{
-		public float r, g, b, a;
-		public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
 	}
 
 	public static class Mathf
@@ -56,7 +47,6 @@ namespace UnityEngine
 	{
 		static readonly System.Random rng = new System.Random();
 		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
-		public static int Range(int min, int max) { return min >= max ? min : rng.Next(min, max); }
 	}
 
 	public static class Time
@@ -179,8 +169,7 @@ namespace UnityEngine
 			Engine.Log("android " + className + "." + fieldName);
 			return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(className + "." + fieldName) : null;
 		}
-		public void Call(string methodName, params object[] args) { Engine.Log("android " + className + "." + methodName + "()"); }
-		public void CallStatic(string methodName, params object[] args) { Call(methodName, args); }
+		public void CallStatic(string methodName, params object[] args) { Engine.Log("android " + className + "." + methodName + "()"); }
 	}
 	public class AndroidJavaClass : AndroidJavaObject
 	{
