@@ -48,9 +48,8 @@ public static class Player
 		var gbm = button.AddComponent<GameButtonManager>();
 		gbm.functionName = a[0];
 		gbm.arrFlg = arr;
-		int n = 0;
-		if (a.Length > 1 && int.TryParse(a[1], out n)) gbm.intArgument = n;
-		if (a.Length > (a.Length > 1 && int.TryParse(a[1], out n) ? 2 : 1)) gbm.strArgument = a[a.Length - 1];
+		bool number = a.Length > 1 && int.TryParse(a[1], out gbm.intArgument);
+		if (a.Length > (number ? 2 : 1)) gbm.strArgument = a[a.Length - 1];
 		button.SendMessage("OnClick");
 		UnityEngine.Object.Destroy(button);
 		Engine.Frame();

@@ -199,7 +199,7 @@ namespace UnityEngine
 
 		internal static void StopCoroutines(MonoBehaviour owner, string name)
 		{
-			foreach (var co in coroutines) if (co.owner == (object)owner && (name == null || co.name == name)) co.done = true;
+			foreach (var co in coroutines) if (co.owner == (object)owner && co.name == name) co.done = true;
 		}
 
 		internal static void Invoke(MonoBehaviour owner, string name, float time) { invokes.Add(Tuple.Create(owner, name, Now + time)); }
