@@ -42,6 +42,7 @@ public static class Player
 	// As a prefab's button: a GameButtonManager with these fields gets OnClick.
 	static void Click(string[] a)
 	{
+		Engine.StartDue();
 		bool arr = a.Length > 0 && a[0] == "-a";
 		if (arr) a = a.Skip(1).ToArray();
 		var button = Engine.SceneObject("Button");
@@ -58,6 +59,7 @@ public static class Player
 	// Presses an object on screen: a path from a root, or the name of an active object.
 	static void Tap(string name)
 	{
+		Engine.StartDue();
 		var target = GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
 		if (target == null) { Engine.Error("nothing named '" + name + "' is on screen"); return; }
 		target.SendMessage("OnClick");

@@ -8,11 +8,12 @@ public class ScreenTests
 	[Fact]
 	public void OpeningShowsItsRowsThenStartsStageOne()
 	{
-		var play = new Play("OpenningScene").Do("wait 3");
+		var play = new Play("OpenningScene");   // tapped at once, as a player may: its Start runs first
 		for (int row = 1; row <= 4; row++)
 		{
+			play.Do("click nextTap");
 			Assert.True(play.Saw("sprite UI Root/Panel/PanelBase/Illust = OpIllust_" + row));
-			play.Do("click nextTap", "wait 3");
+			play.Do("wait 3");
 		}
 		Assert.Equal("StageStart", Engine.LoadedLevel);
 		Assert.Equal(1, GameinfoScript.challengeStageNum);

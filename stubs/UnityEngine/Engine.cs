@@ -110,8 +110,7 @@ namespace UnityEngine
 		{
 			FrameCount++;
 			Now += FrameTime;
-			foreach (var b in behaviours.ToList())
-				if (!b.started && Live(b)) { b.started = true; CallOwn(b, "Start"); }
+			StartDue();
 			foreach (var b in behaviours.ToList())
 				if (b.started && Live(b)) CallOwn(b, "Update");
 			foreach (var co in coroutines.ToList())
@@ -141,6 +140,13 @@ namespace UnityEngine
 				LoadedLevel = level;
 				SceneLoader(level);
 			}
+		}
+
+		// Unity runs a behaviour's Start before any input of a frame reaches it; the host calls this before a press.
+		public static void StartDue()
+		{
+			foreach (var b in behaviours.ToList())
+				if (!b.started && Live(b)) { b.started = true; CallOwn(b, "Start"); }
 		}
 
 		public static void Run(float seconds)
