@@ -280,13 +280,12 @@ namespace UnityEngine
 			g.transform.localScale = src.transform.localScale;
 			g.transform.localEulerAngles = src.transform.localEulerAngles;
 			g.transform.parent = parent;
-			var copies = new List<Component>();
 			foreach (var c in src.components.Where(c => !(c is Transform)))
 			{
 				var k = (Component)memberwise.Invoke(c, null);
 				k.gameObject = g; k.transform = g.transform;
 				if (k is MonoBehaviour mb) { mb.awoken = false; mb.started = false; }
-				g.components.Add(k); map[c] = k; copies.Add(k);
+				g.components.Add(k); map[c] = k;
 			}
 			foreach (var child in src.transform.children.ToList()) CloneTree(child.gameObject, g.transform, map);
 			if (parent == null)
