@@ -21,13 +21,14 @@ public sealed class Play
 		Player.Start(scene, Prefs, s => { });
 	}
 
-	// Plays a way file of tests/Rooms (the commands a player would pipe into the host) from its room.
-	public static Play Way(string room, string file)
+	// Plays a way file of tests/Rooms (the commands a player would pipe into the host) from its room,
+	// up to the line "until" if one is given.
+	public static Play Way(string room, string file, string until = null)
 	{
 		var dir = new DirectoryInfo(AppContext.BaseDirectory);
 		while (!Directory.Exists(Path.Combine(dir.FullName, "tests", "Rooms"))) dir = dir.Parent;
 		var play = new Play(room);
-		foreach (var line in File.ReadAllLines(Path.Combine(dir.FullName, "tests", "Rooms", file + ".txt"))) Player.Do(line);
+		foreach (var line in File.ReadAllLines(Path.Combine(dir.FullName, "tests", "Rooms", file + ".txt")).TakeWhile(l => l != until)) Player.Do(line);
 		return play;
 	}
 

@@ -122,6 +122,16 @@ public class Stage3 : MonoBehaviour {
 				if (iRoadStep == 5) {
 					goBoard = MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View4/Board", gameManagerObj.goUIPanel.transform);
 					gameManagerObj.goRoad.SetActive(false);
+					uisBoardButton1 = (UISprite)goBoard.transform.FindChild("ImgNum1").gameObject.GetComponent("UISprite");
+					uisBoardButton2 = (UISprite)goBoard.transform.FindChild("ImgNum2").gameObject.GetComponent("UISprite");
+					uisBoardButton3 = (UISprite)goBoard.transform.FindChild("ImgNum3").gameObject.GetComponent("UISprite");
+					uisBoardButton4 = (UISprite)goBoard.transform.FindChild("ImgNum4").gameObject.GetComponent("UISprite");
+					uisBoardButton5 = (UISprite)goBoard.transform.FindChild("ImgNum5").gameObject.GetComponent("UISprite");
+					uisBoardButton1.spriteName = getButtonSpriteName(gameManagerObj.iLockNumberColor1);
+					uisBoardButton2.spriteName = getButtonSpriteName(gameManagerObj.iLockNumberColor2);
+					uisBoardButton3.spriteName = getButtonSpriteName(gameManagerObj.iLockNumberColor3);
+					uisBoardButton4.spriteName = getButtonSpriteName(gameManagerObj.iLockNumberColor4);
+					uisBoardButton5.spriteName = getButtonSpriteName(gameManagerObj.iLockNumberColor5);
 				}
 				if (PlayerPrefs.GetInt("iGalleryNo02") == 0)
 				if (iRoadStep == 3)
