@@ -125,6 +125,8 @@ public class ScreenTests
 		Assert.Equal(1, PlayerPrefs.GetInt("iGalleryNo07"));
 		Assert.Equal(2, PlayerPrefs.GetInt("iBadEnd"));
 		Assert.True(play.Saw("show UI Root/Panel/PanelBase/Buttons"));
+		play.Do("click retryGame", "wait 0.1");
+		Assert.True(play.Saw("load level MainScene1"));
 		play.NoErrors();
 	}
 }

@@ -110,7 +110,7 @@ public class BadEndMng : MonoBehaviour {
 	}
 	
 	private void retryGame(){
-		if( PlayerPrefs.GetInt( "iBadEnd" ) == 1 ){
+		if( PlayerPrefs.GetInt( "iBadEnd" ) == 2 ){
 			Application.LoadLevel ("MainScene1");
 		}
 	}
