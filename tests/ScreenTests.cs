@@ -104,9 +104,14 @@ public class ScreenTests
 	{
 		var play = new Play("TopScene");
 		PlayerPrefs.SetInt("Gallery2Flg", 1);
+		PlayerPrefs.SetInt("Gallery3Flg", 1);
+		PlayerPrefs.SetInt("Gallery4Flg", 1);
 		play.Do("scene GallerySceneController", "wait 1");
-		Assert.True(play.Saw("instantiate Prefabs/GalleryScene/Photo2"));
-		Assert.Equal(3, Engine.Lines.Count(l => l == "instantiate Prefabs/GalleryScene/Photo1_Lock"));
+		Assert.Equal(1, Engine.Lines.Count(l => l == "instantiate Prefabs/GalleryScene/Photo1_Lock"));
+		// each photo sits in its own slot
+		Assert.Equal(new Vector3(190.6f, 30.0f, 0.0f), GameObject.Find("UI Root/Panel/Photo2(Clone)").transform.localPosition);
+		Assert.Equal(new Vector3(0.0f, -168.83f, 0.0f), GameObject.Find("UI Root/Panel/Photo3(Clone)").transform.localPosition);
+		Assert.Equal(new Vector3(190.6f, -168.83f, 0.0f), GameObject.Find("UI Root/Panel/Photo4(Clone)").transform.localPosition);
 		play.Do("click galleryDetail 3");
 		Assert.True(play.Saw("sprite UI Root/Panel/GalleryDetail(Clone)/Img = GalleryC"));
 		play.Do("click delGalleryDetailObj");

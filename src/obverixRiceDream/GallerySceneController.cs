@@ -47,7 +47,7 @@ public class GallerySceneController : MonoBehaviour {
 		if( iGallery2Flg == 1 ){
 			goLoadPrefab = (GameObject)Resources.Load( "Prefabs/GalleryScene/Photo2", typeof( GameObject ) );
 			goGalleryIcon2 = (GameObject)Instantiate( goLoadPrefab, this.transform.position,  this.transform.rotation );
-			ajustInstantiateObj( goGalleryIcon2, goUIPanel,  new Vector3( 0.0f , 30.0f , 0.0f ), iconScale);
+			ajustInstantiateObj( goGalleryIcon2, goUIPanel,  IconLock2Pos, iconScale);
 		}else{
 			goGalleryLock2 = (GameObject)Instantiate( goLoadPrefabLock, this.transform.position,  this.transform.rotation );
 			ajustInstantiateObj( goGalleryLock2, goUIPanel,  IconLock2Pos, iconLockScale);
@@ -55,7 +55,7 @@ public class GallerySceneController : MonoBehaviour {
 		if( iGallery3Flg == 1 ){
 			goLoadPrefab = (GameObject)Resources.Load( "Prefabs/GalleryScene/Photo3", typeof( GameObject ) );
 			goGalleryIcon3 = (GameObject)Instantiate( goLoadPrefab, this.transform.position,  this.transform.rotation );
-			ajustInstantiateObj( goGalleryIcon3, goUIPanel,  new Vector3( 0.0f , 30.0f , 0.0f ), iconScale);
+			ajustInstantiateObj( goGalleryIcon3, goUIPanel,  IconLock3Pos, iconScale);
 		}else{
 			goGalleryLock3 = (GameObject)Instantiate( goLoadPrefabLock, this.transform.position,  this.transform.rotation );
 			ajustInstantiateObj( goGalleryLock3, goUIPanel,  IconLock3Pos, iconLockScale);
@@ -63,7 +63,7 @@ public class GallerySceneController : MonoBehaviour {
 		if( iGallery4Flg == 1 ){
 			goLoadPrefab = (GameObject)Resources.Load( "Prefabs/GalleryScene/Photo4", typeof( GameObject ) );
 			goGalleryIcon4 = (GameObject)Instantiate( goLoadPrefab, this.transform.position,  this.transform.rotation );
-			ajustInstantiateObj( goGalleryIcon4, goUIPanel,  new Vector3( 0.0f , 30.0f , 0.0f ), iconScale);
+			ajustInstantiateObj( goGalleryIcon4, goUIPanel,  IconLock4Pos, iconScale);
 		}else{
 			goGalleryLock4 = (GameObject)Instantiate( goLoadPrefabLock, this.transform.position,  this.transform.rotation );
 			ajustInstantiateObj( goGalleryLock4, goUIPanel,  IconLock4Pos, iconLockScale);
