@@ -262,8 +262,10 @@ public class AudioManager : MonoBehaviour {
 
 		for(int i = 0;i < IndexCount;i++){//配列に対して空いた要素を探す 2014/05/09
 
-			//すでに同じ情報が入っているのならば終了
+			//すでに同じ情報が入っているのならば音量とループだけ更新して終了
 			if(LoadName == AudioName[i]){
+				AudioSourceType[i].volume = AuVolume;
+				AudioSourceType[i].loop = LoopFlg;
 				return;
 			}
 		}
@@ -358,6 +360,7 @@ public class AudioManager : MonoBehaviour {
 		//Stop処理はAudioClipではなく、AudioSourceに変更
 		if (null != AudioSourceType [IndexCount]) {
 				AudioSourceType[IndexCount].Stop ();//coroutine終了時に音楽ファイルを停めています
+				AudioSourceType[IndexCount].volume = fVol;//次の再生用に音量を戻す
 			}
           IE_coroutine = null;
      }

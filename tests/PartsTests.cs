@@ -31,11 +31,17 @@ public class PartsTests
 		Assert.InRange(Source("Keep").volume, 0.3f, 0.7f);
 		play.Do("wait 0.6");
 		Assert.False(Source("Keep").isPlaying);
+		Assert.Equal(1f, Source("Keep").volume); // the next play is heard again
 		audio._BGM_Destroy("Keep");
 		play.Do("wait 0.1");
 		Assert.Null(Source("Keep"));
 		audio._BGM_Play("Keep");
 		Assert.Equal(2, Engine.Lines.Count(l => l == "play Keep (loop)"));
+		// a sound played again takes the volume and loop it is played with now
+		audio._SE_Play("Water");
+		audio._SE_PlayVolume("Water", 0.2f, true);
+		Assert.Equal(0.2f, Source("Water").volume);
+		Assert.True(Source("Water").loop);
 		play.NoErrors();
 	}
 
