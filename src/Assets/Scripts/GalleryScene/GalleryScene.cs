@@ -22,29 +22,29 @@ public class GalleryScene : MonoBehaviour {
 	
 	private GameObject goBackButton;
 
-	private GameObject locParent;
+	private GameObject goGalleryLockParent;
 
-	private GameObject loc1;
-	private GameObject loc2;
-	private GameObject loc3;
-	private GameObject loc4;
-	private GameObject loc5;
-	private GameObject loc6;
-	private GameObject loc7;
-	private GameObject loc8;
-	private GameObject loc9;
-	private GameObject loc10;
+	private GameObject goGalleryLock1;
+	private GameObject goGalleryLock2;
+	private GameObject goGalleryLock3;
+	private GameObject goGalleryLock4;
+	private GameObject goGalleryLock5;
+	private GameObject goGalleryLock6;
+	private GameObject goGalleryLock7;
+	private GameObject goGalleryLock8;
+	private GameObject goGalleryLock9;
+	private GameObject goGalleryLock10;
 
-	private GameObject loc1Index;
-	private GameObject loc2Index;
-	private GameObject loc3Index;
-	private GameObject loc4Index;
-	private GameObject loc5Index;
-	private GameObject loc6Index;
-	private GameObject loc7Index;
-	private GameObject loc8Index;
-	private GameObject loc9Index;
-	private GameObject loc10Index;
+	private GameObject goGalleryLockIndex1;
+	private GameObject goGalleryLockIndex2;
+	private GameObject goGalleryLockIndex3;
+	private GameObject goGalleryLockIndex4;
+	private GameObject goGalleryLockIndex5;
+	private GameObject goGalleryLockIndex6;
+	private GameObject goGalleryLockIndex7;
+	private GameObject goGalleryLockIndex8;
+	private GameObject goGalleryLockIndex9;
+	private GameObject goGalleryLockIndex10;
 
 	private GameObject galleryParent;
 
@@ -172,7 +172,7 @@ public class GalleryScene : MonoBehaviour {
 		float setWordX04 = -67.0f;
 		float setWordX05 = 67.0f;
 		
-		float setWordX07 = 256.0f;
+		float setWordY00 = 256.0f;
 		float setWordY01 = 89.0f;
 		
 		float setWordY02 = -78.0f;
@@ -180,45 +180,45 @@ public class GalleryScene : MonoBehaviour {
 		
 		
 		if(iGalleryGetNo1 == 1){
-			Destroy(loc1);
-			loc1 = null;
-			goGalleryCollider1 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX01,setWordX07,0.0f));
+			Destroy(goGalleryLock1);
+			goGalleryLock1 = null;
+			goGalleryCollider1 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX01,setWordY00,0.0f));
 			gbmGalleryCollider1 = (GameButtonManager)goGalleryCollider1.GetComponent("GameButtonManager");
 			gbmGalleryCollider1.intArgument = 1;
 		}
 		else{
-			loc1 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX01,setWordX07,0.0f));
+			goGalleryLock1 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX01,setWordY00,0.0f));
 		}
 
 		if(iGalleryGetNo2 == 1){
-			Destroy(loc2);
-			loc2 = null;
-			goGalleryCollider2 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX02,setWordX07,0.0f));
+			Destroy(goGalleryLock2);
+			goGalleryLock2 = null;
+			goGalleryCollider2 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX02,setWordY00,0.0f));
 			uisGalleryCollider2 = (UISprite)goGalleryCollider2.GetComponent("UISprite");
 			uisGalleryCollider2.spriteName = "GalleryRisu";
 			gbmGalleryCollider2 = (GameButtonManager)goGalleryCollider2.GetComponent("GameButtonManager");
 			gbmGalleryCollider2.intArgument = 2;
 		}
 		else{
-			loc2 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX02,setWordX07,0.0f));
+			goGalleryLock2 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX02,setWordY00,0.0f));
 		}
 
 		if(iGalleryGetNo3 == 1){
-			Destroy(loc3);
-			loc3 = null;
-			goGalleryCollider3 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX03,setWordX07,0.0f));
+			Destroy(goGalleryLock3);
+			goGalleryLock3 = null;
+			goGalleryCollider3 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX03,setWordY00,0.0f));
 			gbmGalleryCollider3 = (GameButtonManager)goGalleryCollider3.GetComponent("GameButtonManager");
 			gbmGalleryCollider3.intArgument = 3;
 			uisGalleryCollider3 = (UISprite)goGalleryCollider3.GetComponent("UISprite");
 			uisGalleryCollider3.spriteName = "GalleryRisu2";
 		}
 		else{
-			loc3 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX03,setWordX07,0.0f));
+			goGalleryLock3 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX03,setWordY00,0.0f));
 		}
 
 		if(iGalleryGetNo4 == 1){
-			Destroy(loc4);
-			loc4 = null;
+			Destroy(goGalleryLock4);
+			goGalleryLock4 = null;
 			goGalleryCollider4 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX04,setWordY01,0.0f));
 			gbmGalleryCollider4 = (GameButtonManager)goGalleryCollider4.GetComponent("GameButtonManager");
 			gbmGalleryCollider4.intArgument = 4;
@@ -226,12 +226,12 @@ public class GalleryScene : MonoBehaviour {
 			uisGalleryCollider4.spriteName = "GalleryRisu3";
 		}
 		else{
-			loc4 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX04,setWordY01,0.0f));
+			goGalleryLock4 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX04,setWordY01,0.0f));
 		}
 
 		if(iGalleryGetNo5 == 1){
-			Destroy(loc5);
-			loc5 = null;
+			Destroy(goGalleryLock5);
+			goGalleryLock5 = null;
 			goGalleryCollider5 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX05,setWordY01,0.0f));
 			gbmGalleryCollider5 = (GameButtonManager)goGalleryCollider5.GetComponent("GameButtonManager");
 			gbmGalleryCollider5.intArgument = 5;
@@ -239,12 +239,12 @@ public class GalleryScene : MonoBehaviour {
 			uisGalleryCollider5.spriteName = "GalleryHunter";
 		}
 		else{
-			loc5 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX05,setWordY01,0.0f));
+			goGalleryLock5 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX05,setWordY01,0.0f));
 		}
 
 		if(iGalleryGetNo6 == 1){
-			Destroy(loc6);
-			loc6 = null;
+			Destroy(goGalleryLock6);
+			goGalleryLock6 = null;
 			goGalleryCollider6 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX01,setWordY02,0.0f));
 			gbmGalleryCollider6 = (GameButtonManager)goGalleryCollider6.GetComponent("GameButtonManager");
 			gbmGalleryCollider6.intArgument = 6;
@@ -252,12 +252,12 @@ public class GalleryScene : MonoBehaviour {
 			uisGalleryCollider6.spriteName = "GalleryWolf";
 		}
 		else{
-			loc6 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX01,setWordY02,0.0f));
+			goGalleryLock6 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX01,setWordY02,0.0f));
 		}
 
 		if(iGalleryGetNo7 == 1){
-			Destroy(loc7);
-			loc7 = null;
+			Destroy(goGalleryLock7);
+			goGalleryLock7 = null;
 			goGalleryCollider7 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX02,setWordY02,0.0f));
 			gbmGalleryCollider7 = (GameButtonManager)goGalleryCollider7.GetComponent("GameButtonManager");
 			gbmGalleryCollider7.intArgument = 7;
@@ -265,12 +265,12 @@ public class GalleryScene : MonoBehaviour {
 			uisGalleryCollider7.spriteName = "GalleryBadEnd";
 		}
 		else{
-			loc7 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX02,setWordY02,0.0f));
+			goGalleryLock7 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX02,setWordY02,0.0f));
 		}
 
 		if(iGalleryGetNo8 == 1){
-			Destroy(loc8);
-			loc8 = null;
+			Destroy(goGalleryLock8);
+			goGalleryLock8 = null;
 			goGalleryCollider8 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX03,setWordY02,0.0f));
 			gbmGalleryCollider8 = (GameButtonManager)goGalleryCollider8.GetComponent("GameButtonManager");
 			gbmGalleryCollider8.intArgument = 8;
@@ -278,12 +278,12 @@ public class GalleryScene : MonoBehaviour {
 			uisGalleryCollider8.spriteName = "GalleryEndNormal";
 		}
 		else{
-			loc8 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX03,setWordY02,0.0f));
+			goGalleryLock8 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX03,setWordY02,0.0f));
 		}
 		
 		if(iGalleryGetNo9 == 1){
-			Destroy(loc9);
-			loc9 = null;
+			Destroy(goGalleryLock9);
+			goGalleryLock9 = null;
 			goGalleryCollider9 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX04,setWordY03,0.0f));
 			gbmGalleryCollider9 = (GameButtonManager)goGalleryCollider9.GetComponent("GameButtonManager");
 			gbmGalleryCollider9.intArgument = 9;
@@ -291,7 +291,7 @@ public class GalleryScene : MonoBehaviour {
 			uisGalleryCollider9.spriteName = "GalleryEndHappy";
 		}
 		else{
-			loc9 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX04,setWordY03,0.0f));
+			goGalleryLock9 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX04,setWordY03,0.0f));
 		}
 		
 		if(PlayerPrefs.GetInt("iGalleryNo10") == 0)
@@ -324,14 +324,14 @@ public class GalleryScene : MonoBehaviour {
 			}
 			else
 			{
-				loc10 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX05,setWordY03,0.0f));
-				loc10Index = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/LockIndex" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(9.0f,50.0f,0.0f));
+				goGalleryLock10 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1_Lock",goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX05,setWordY03,0.0f));
+				goGalleryLockIndex10 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/LockIndex" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(9.0f,50.0f,0.0f));
 			}
 		}
 		else
 		{
-			Destroy(loc10);
-			loc10 = null;
+			Destroy(goGalleryLock10);
+			goGalleryLock10 = null;
 			goGalleryCollider10 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GalleryScene/Photo1" , goPanel.transform, new Vector3(1.0f,1.0f,1.0f), new Vector3(setWordX05,setWordY03,0.0f));
 			gbmGalleryCollider10 = (GameButtonManager)goGalleryCollider10.GetComponent("GameButtonManager");
 			gbmGalleryCollider10.intArgument = 10;
@@ -367,7 +367,7 @@ public class GalleryScene : MonoBehaviour {
 		UISprite uisTalkBgSprite = ((UISprite)goTalkBg.GetComponent("UISprite"));
 		uisTalkBgSprite.depth = 100;
 		
-		goGalleryDetailImg = (GameObject)GameObject.Instantiate(Resources.Load("Prefabs/GalleryScene/DetailImg")) as GameObject;
+		goGalleryDetailImg = GameObject.Instantiate(Resources.Load("Prefabs/GalleryScene/DetailImg")) as GameObject;
 		MyLibrary.MyMethod.setParrent(ref goGalleryDetailImg , ref goPanel , new Vector3(1.0f,1.0f,1.0f) , new Vector3(0.0f,170.0f,0.0f) , "Top");
 		uisGalleryDetailImg = (UISprite)goGalleryDetailImg.GetComponent("UISprite");
 		
@@ -453,26 +453,26 @@ public class GalleryScene : MonoBehaviour {
 		Destroy(goBlackIn,2.0f);
 		
 		Destroy(goGalleryBg);
-		Destroy(loc1);
-		Destroy(loc2);
-		Destroy(loc3);
-		Destroy(loc4);
-		Destroy(loc5);
-		Destroy(loc6);
-		Destroy(loc7);
-		Destroy(loc8);
-		Destroy(loc9);
-		Destroy(loc10);
-		Destroy(loc1Index);
-		Destroy(loc2Index);
-		Destroy(loc3Index);
-		Destroy(loc4Index);
-		Destroy(loc5Index);
-		Destroy(loc6Index);
-		Destroy(loc7Index);
-		Destroy(loc8Index);
-		Destroy(loc9Index);
-		Destroy(loc10Index);
+		Destroy(goGalleryLock1);
+		Destroy(goGalleryLock2);
+		Destroy(goGalleryLock3);
+		Destroy(goGalleryLock4);
+		Destroy(goGalleryLock5);
+		Destroy(goGalleryLock6);
+		Destroy(goGalleryLock7);
+		Destroy(goGalleryLock8);
+		Destroy(goGalleryLock9);
+		Destroy(goGalleryLock10);
+		Destroy(goGalleryLockIndex1);
+		Destroy(goGalleryLockIndex2);
+		Destroy(goGalleryLockIndex3);
+		Destroy(goGalleryLockIndex4);
+		Destroy(goGalleryLockIndex5);
+		Destroy(goGalleryLockIndex6);
+		Destroy(goGalleryLockIndex7);
+		Destroy(goGalleryLockIndex8);
+		Destroy(goGalleryLockIndex9);
+		Destroy(goGalleryLockIndex10);
 		Destroy(goGalleryCollider1);
 		Destroy(goGalleryCollider2);
 		Destroy(goGalleryCollider3);
@@ -486,26 +486,26 @@ public class GalleryScene : MonoBehaviour {
 		
 		goBlackIn = null;
 		goGalleryBg = null;
-		loc1 = null;
-		loc2 = null;
-		loc3 = null;
-		loc4 = null;
-		loc5 = null;
-		loc6 = null;
-		loc7 = null;
-		loc8 = null;
-		loc9 = null;
-		loc10 = null;
-		loc1Index = null;
-		loc2Index = null;
-		loc3Index = null;
-		loc4Index = null;
-		loc5Index = null;
-		loc6Index = null;
-		loc7Index = null;
-		loc8Index = null;
-		loc9Index = null;
-		loc10Index = null;
+		goGalleryLock1 = null;
+		goGalleryLock2 = null;
+		goGalleryLock3 = null;
+		goGalleryLock4 = null;
+		goGalleryLock5 = null;
+		goGalleryLock6 = null;
+		goGalleryLock7 = null;
+		goGalleryLock8 = null;
+		goGalleryLock9 = null;
+		goGalleryLock10 = null;
+		goGalleryLockIndex1 = null;
+		goGalleryLockIndex2 = null;
+		goGalleryLockIndex3 = null;
+		goGalleryLockIndex4 = null;
+		goGalleryLockIndex5 = null;
+		goGalleryLockIndex6 = null;
+		goGalleryLockIndex7 = null;
+		goGalleryLockIndex8 = null;
+		goGalleryLockIndex9 = null;
+		goGalleryLockIndex10 = null;
 		goGalleryCollider1 = null;
 		goGalleryCollider2 = null;
 		goGalleryCollider3 = null;
