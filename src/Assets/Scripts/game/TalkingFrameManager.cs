@@ -208,7 +208,7 @@ public class TalkingFrameManager : MonoBehaviour
     }
     void Update()
     {
-        if ((bool)goEye1)
+        if (goEye1)
         {
             fBlinkTime += Time.deltaTime;
             if (fClearBlinkTime < fBlinkTime)
@@ -216,7 +216,7 @@ public class TalkingFrameManager : MonoBehaviour
                 StartCoroutine("WaitForIt", uisaEye1);
             }
         }
-        if ((bool)goEye2)
+        if (goEye2)
         {
             fBlinkTime2 += Time.deltaTime;
             if (fClearBlinkTime < fBlinkTime2)
@@ -423,7 +423,7 @@ public class TalkingFrameManager : MonoBehaviour
     {
         if (!goSerif)
         {
-            goSerif = (GameObject)MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Serif", gameManagerObj.goUIPanel.transform);
+            goSerif = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Serif", gameManagerObj.goUIPanel.transform);
             uisSerif = (UISprite)goSerif.GetComponent("UISprite");
             goName = goSerif.transform.FindChild("Name").gameObject;
             uisName = (UISprite)goName.GetComponent("UISprite");
@@ -445,7 +445,7 @@ public class TalkingFrameManager : MonoBehaviour
 
         if (! gameManagerObj.goSerifFotter)
         {
-            gameManagerObj.goSerifFotter = (GameObject)MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/FooterSerif", gameManagerObj.goUIPanel.transform);
+            gameManagerObj.goSerifFotter = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/FooterSerif", gameManagerObj.goUIPanel.transform);
             gameManagerObj.goSerifFotterBtn = gameManagerObj.goSerifFotter.transform.FindChild("FooterBtn").gameObject;
             gameManagerObj.gbmSerifFotter = (GameButtonManager)gameManagerObj.goSerifFotterBtn.GetComponent("GameButtonManager");
             gameManagerObj.goDummyCollider = gameManagerObj.goSerifFotter.transform.FindChild("dummyCollider").gameObject;
@@ -527,8 +527,8 @@ public class TalkingFrameManager : MonoBehaviour
             if (TempTextIndex == 15 && ! gameManagerObj.item8GetFlg)
             {
                 gameManagerObj.goFooter.SetActive(false);
-                string[] gs = {"1", "Item8"};
-                Stg1Obj.zoomStartClick(gs);
+                string[] zoomArr = {"1", "Item8"};
+                Stg1Obj.zoomStartClick(zoomArr);
             }
         }
         else if (GameinfoScript.challengeStageNum == 2)
@@ -636,7 +636,7 @@ public class TalkingFrameManager : MonoBehaviour
 
         if (! goHint)
         {
-            goHint = (GameObject)MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/Hint", goUIPanel.transform);
+            goHint = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/Hint", goUIPanel.transform);
             goHintImg = goHint.transform.FindChild("Img").gameObject;
         }
         gameManagerObj.bMoveOKFlg = false;
@@ -953,7 +953,7 @@ public class TalkingFrameManager : MonoBehaviour
         {
             if (!goHand1)
             {
-                goHand1 = (GameObject)MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Hand", goUIPanel.transform);
+                goHand1 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Hand", goUIPanel.transform);
                 uisHandGerda= (UISprite)goHand1.GetComponent("UISprite");
             }
             uisHandGerda.spriteName = handFileName;
@@ -963,7 +963,7 @@ public class TalkingFrameManager : MonoBehaviour
 
             if (!goHand2)
             {
-                goHand2 = (GameObject)MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Hand", goUIPanel.transform);
+                goHand2 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Hand", goUIPanel.transform);
                 uisHandQueen = (UISprite)goHand2.GetComponent("UISprite");
             }
             if(handFileName == string.Empty || handFileName == "Chara_Queen_Default")
@@ -1033,7 +1033,7 @@ public class TalkingFrameManager : MonoBehaviour
                 Destroy(goHand1);
                 goHand1 = null;
             }
-            goTalkPerson1 = (GameObject)MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Teacher" + callObj, goUIPanel.transform);
+            goTalkPerson1 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Teacher" + callObj, goUIPanel.transform);
             // UISprite取得
             uisTalkPerson1 = (UISprite)goTalkPerson1.GetComponent("UISprite");
 
@@ -1053,7 +1053,7 @@ public class TalkingFrameManager : MonoBehaviour
                 Destroy(goEye1);
                 goEye1 = null;
             }
-            goEye1 = (GameObject)MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Eye" + callObj, goUIPanel.transform);
+            goEye1 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Eye" + callObj, goUIPanel.transform);
             // UISprite取得
             uisEye1 = (UISprite)goEye1.GetComponent("UISprite");
             // UISprite取得
@@ -1108,7 +1108,7 @@ public class TalkingFrameManager : MonoBehaviour
                 goHand2 = null;
             }
 
-            goTalkPerson2 = (GameObject)MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Teacher", goUIPanel.transform);
+            goTalkPerson2 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Teacher", goUIPanel.transform);
             // UISprite取得
             uisTalkPerson2 = (UISprite)goTalkPerson2.GetComponent("UISprite");
             
@@ -1127,7 +1127,7 @@ public class TalkingFrameManager : MonoBehaviour
                 Destroy(goEye2);
                 goEye2 = null;
             }
-            goEye2 = (GameObject)MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Eye" + callObj, goUIPanel.transform);
+            goEye2 = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Chara/Eye" + callObj, goUIPanel.transform);
             // UISprite取得
             uisEye2 = (UISprite)goEye2.GetComponent("UISprite");
             // UISprite取得
@@ -1197,8 +1197,7 @@ public class TalkingFrameManager : MonoBehaviour
     /// <returns></returns>
     private string[,] CSVLoad(TextAsset csvtext)
     {
-        string[,] stCsvText = SplitCsvGrid(csvtext.text);
-        return stCsvText;
+        return SplitCsvGrid(csvtext.text);
     }
 
     // ★   SplitCsvGridメソッド
