@@ -74,9 +74,9 @@ public class AudioManager : MonoBehaviour {
 	/// <summary>
 	/// BGMの登録
 	/// </summary>
-	public void _BGM_SetData(string AudioClipLoadName,bool DoNotPlayFlg=false,float Volume = 1,bool LoopFlg = true){
+	public void _BGM_SetData(string AudioClipLoadName,bool NotStopFlg=false,float Volume = 1,bool LoopFlg = true){
 
-	SetAudio(MAX_BGM_SOURCE,AudioClipLoadName,ref BGMname,ref BGMsource,ref bl_BGM_NotStop,DoNotPlayFlg,Volume,LoopFlg);
+	SetAudio(MAX_BGM_SOURCE,AudioClipLoadName,ref BGMname,ref BGMsource,ref bl_BGM_NotStop,NotStopFlg,Volume,LoopFlg);
 	}
 	/// <summary>
 	/// BGMの再生
@@ -133,8 +133,8 @@ public class AudioManager : MonoBehaviour {
 	/// <summary>
 	/// SEの登録(調整したい場合のみ)
 	/// </summary>
-	public void _SE_SetData(string AudioClipLoadName,bool DoNotPlayFlg=false,float Volume = 1,bool LoopFlg = false){
-		SetAudio(MAX_SE_SOURCE,AudioClipLoadName,ref SEname,ref SEsource,ref bl_SE_NotStop,DoNotPlayFlg,Volume,LoopFlg);
+	public void _SE_SetData(string AudioClipLoadName,bool NotStopFlg=false,float Volume = 1,bool LoopFlg = false){
+		SetAudio(MAX_SE_SOURCE,AudioClipLoadName,ref SEname,ref SEsource,ref bl_SE_NotStop,NotStopFlg,Volume,LoopFlg);
 	}
 	/// <summary>
 	/// SEの再生
@@ -200,8 +200,8 @@ public class AudioManager : MonoBehaviour {
 	/// <summary>
 	/// Voiceの登録
 	/// </summary>
-	public void _VOICE_SetData(string AudioClipLoadName,bool DoNotPlayFlg=false,float Volume = 1,bool LoopFlg = false){
-		SetAudio(MAX_VOICE_SOURCE,AudioClipLoadName,ref VOICEname,ref VOICEsource,ref bl_VOICE_NotStop,DoNotPlayFlg,Volume,LoopFlg);
+	public void _VOICE_SetData(string AudioClipLoadName,bool NotStopFlg=false,float Volume = 1,bool LoopFlg = false){
+		SetAudio(MAX_VOICE_SOURCE,AudioClipLoadName,ref VOICEname,ref VOICEsource,ref bl_VOICE_NotStop,NotStopFlg,Volume,LoopFlg);
 	}
 	/// <summary>
 	/// Voiceの再生
@@ -258,7 +258,7 @@ public class AudioManager : MonoBehaviour {
 	/// <param name="LoadName">Load name.</param>
 	/// <param name="AudioName">Audio name.</param>
 	/// <param name="AudioSourceType">Audio source type.</param>
-	void SetAudio(int IndexCount,string LoadName,ref string[] AudioName,ref AudioSource[] AudioSourceType,ref bool[] bl_NotStopType,bool DoNotPlayFlg=false,float AuVolume = 1,bool LoopFlg = true){
+	void SetAudio(int IndexCount,string LoadName,ref string[] AudioName,ref AudioSource[] AudioSourceType,ref bool[] bl_NotStopType,bool NotStopFlg=false,float AuVolume = 1,bool LoopFlg = true){
 
 		for(int i = 0;i < IndexCount;i++){//配列に対して空いた要素を探す 2014/05/09
 
@@ -277,7 +277,7 @@ public class AudioManager : MonoBehaviour {
 
 			if(AudioName[i]==null || AudioName[i].Length == 0){
 					AudioName[i] = LoadName;//AudioExとファイル名管理 2014/05/09
-					bl_NotStopType[i] = DoNotPlayFlg;//Ver.2.02追加
+					bl_NotStopType[i] = NotStopFlg;//Ver.2.02追加
 				AudioSourceType[i] = this.gameObject.AddComponent<AudioSource>();//AudioSource追加 2014/05/09
 					AudioSourceType[i].Stop();
 					AudioSourceType[i].clip = _AudioClipLoad;//Audioデータ格納 2014/05/09
@@ -337,19 +337,19 @@ public class AudioManager : MonoBehaviour {
 		}
 	}
 
-	IEnumerator IE_EffectStopAudio(int IndexCount,AudioSource[] AudioSourceType,float StopTime){
+	IEnumerator IE_EffectStopAudio(int Index,AudioSource[] AudioSourceType,float StopTime){
 
 		float fStopTime = StopTime;//処理用時間
-		float fVol = AudioSourceType[IndexCount].volume;//音量保存
+		float fVol = AudioSourceType[Index].volume;//音量保存
           do{
 			fStopTime-=Time.deltaTime;
 
 			if(fStopTime<=0){
 				fStopTime = 0;
 			}
-			if (null != AudioSourceType [IndexCount] &&
-				AudioSourceType [IndexCount].isPlaying) {
-				AudioSourceType[IndexCount].volume = (fStopTime*fVol / StopTime);
+			if (null != AudioSourceType [Index] &&
+				AudioSourceType [Index].isPlaying) {
+				AudioSourceType[Index].volume = (fStopTime*fVol / StopTime);
 		}else{
 				break;
 		}
@@ -358,9 +358,9 @@ public class AudioManager : MonoBehaviour {
 		} while(fStopTime != 0);
 
 		//Stop処理はAudioClipではなく、AudioSourceに変更
-		if (null != AudioSourceType [IndexCount]) {
-				AudioSourceType[IndexCount].Stop ();//coroutine終了時に音楽ファイルを停めています
-				AudioSourceType[IndexCount].volume = fVol;//次の再生用に音量を戻す
+		if (null != AudioSourceType [Index]) {
+				AudioSourceType[Index].Stop ();//coroutine終了時に音楽ファイルを停めています
+				AudioSourceType[Index].volume = fVol;//次の再生用に音量を戻す
 			}
           IE_coroutine = null;
      }
