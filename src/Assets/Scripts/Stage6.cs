@@ -240,9 +240,9 @@ public class Stage6 : MonoBehaviour {
 			}
 		} else if (paramViewNumber == 12) {
 			// フェードアウトで画面終了
-			GameObject tempObj = MyLibrary.MyMethod._ObjectInstanceStartRetrun ("Prefabs/GameSecne/View12/Bg12Black", gameManagerObj.goUIPanel.transform);
-			Destroy (tempObj, 1.5f);
-			tempObj = null;
+			GameObject goBg12Black = MyLibrary.MyMethod._ObjectInstanceStartRetrun ("Prefabs/GameSecne/View12/Bg12Black", gameManagerObj.goUIPanel.transform);
+			Destroy (goBg12Black, 1.5f);
+			goBg12Black = null;
 			// 移動&セリフの効果を無効にしておく
 			gameManagerObj.bMoveOKFlg = false;
 			StartCoroutine ("startTalk");
@@ -1227,7 +1227,6 @@ public class Stage6 : MonoBehaviour {
 		if (gameManagerObj.bBreakerOkFlg) {
 			yield break;
 		}
-		int maxNum = 2;
 		AudioManager.instance._SE_Play ("Gatyan", false);
 		switch (tapNo) {
 		case 1:

@@ -286,8 +286,8 @@ public class Stage7 : MonoBehaviour {
 			}
 			goIdo2				= MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View2/Ido2", gameManagerObj.goUIPanel.transform);
 			goWellUpperCollider = gameManagerObj.goPanelView1.transform.FindChild("WellUpperCollider").gameObject;
-			UISprite sgoWellUpperCollider = goWellUpperCollider.GetComponent<UISprite>(); 	
-			sgoWellUpperCollider.spriteName	= string.Empty;
+			UISprite uisWellUpperCollider = goWellUpperCollider.GetComponent<UISprite>(); 	
+			uisWellUpperCollider.spriteName	= string.Empty;
 
 		}else if(paramViewNumber == 3){
 			if(!bRabbitTalkFlg){ // ウサギがしゃべる_優先度低
