@@ -12,7 +12,7 @@ public class StageStart : MonoBehaviour {
 
 	protected GameObject goOpLoad;
 	protected GameObject goOp;
-	protected UnityEngine.GameObject goUIPanel;
+	protected GameObject goUIPanel;
 
 
 

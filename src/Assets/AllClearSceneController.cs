@@ -124,9 +124,8 @@ public class AllClearSceneController : MonoBehaviour {
 	// ホーム遷移
 	public IEnumerator homeMove() {
 		AudioManager.instance._SE_Play	("Button",false);
-		float fWaitTime = 1.0f;
 		goBlackOut = MyLibrary.MyMethod._ObjectInstanceStartRetrun( "Prefabs/BlackOut"			                , goUIPanel.transform);
-		yield return new WaitForSeconds( fWaitTime );
+		yield return new WaitForSeconds( 1.0f );
 		objDestroy();
 		yield return new WaitForSeconds( 0.5f );
 		Application.LoadLevel("TopScene");
@@ -185,8 +184,8 @@ public class AllClearSceneController : MonoBehaviour {
 	//	スタッフ呼び出し
 	void callStaff() {
 		goMenuBg			= MyLibrary.MyMethod._ObjectInstanceStartRetrun( "Prefabs/AllClearSecne/EndTypeBg"			                , goUIPanel.transform, new Vector3(1f,1f,1f), new Vector3(0f,70f,0f));
-		UISprite tmp		= goMenuBg.GetComponent<UISprite>();
-				 tmp.depth	= 4800;
+		UISprite uisMenuBg		= goMenuBg.GetComponent<UISprite>();
+				 uisMenuBg.depth	= 4800;
 
 		goStaff				= MyLibrary.MyMethod._ObjectInstanceStartRetrun( "Prefabs/AllClearSecne/Staff"		                			, goUIPanel.transform, new Vector3(1f,1f,1f), new Vector3(0f,70f,0f));
 		goStaffButton		= MyLibrary.MyMethod._ObjectInstanceStartRetrun( "Prefabs/AllClearSecne/StaffButton"	           				, goUIPanel.transform, new Vector3(1f,1f,1f), new Vector3(0f,-400f,0f));

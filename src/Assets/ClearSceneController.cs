@@ -45,7 +45,7 @@ public class ClearSceneController : MonoBehaviour {
 	/// ------------------
 //	ステージコンストラクタ
 	void Start() {
-		methodObj = base.gameObject.GetComponent<ObjectMethod>();
+		methodObj = gameObject.GetComponent<ObjectMethod>();
 		methodObj.StartCoroutine("WaitForBlackIn", 1.0f);
 
 		recentClearStage = GameinfoScript.getRecentClearStage();
@@ -54,7 +54,7 @@ public class ClearSceneController : MonoBehaviour {
 		//	まだサウンドが足りないので、クリアサウンドをゲットステージと併用しているが、書き換えの手間を少なくするためにResources内ディレクトリから移動してない事に注意
 		AudioManager.instance._SE_Play	("StageClear",false);
 
-		stageNameSprite										= stageNameObj.GetComponent<UISprite>() as UISprite;
+		stageNameSprite										= stageNameObj.GetComponent<UISprite>();
 		stageNameSprite.spriteName							= "StageStart_" + recentClearStage.ToString();
 
 		GameinfoScript.bBadEndFlg		= false;
@@ -159,8 +159,7 @@ public class ClearSceneController : MonoBehaviour {
 	public IEnumerator nextStageMove() {
 		WaitForBlackOut();
 		AudioManager.instance._SE_Play	("Button",false);
-		float fWaitTime = 1.0f;
-		yield return new WaitForSeconds( fWaitTime );
+		yield return new WaitForSeconds( 1.0f );
 		int nextStage = GameinfoScript.challengeStageNum;
 		yield return new WaitForSeconds( fLoadWaitTime );
 		Destroy(goReloadBg);
@@ -179,8 +178,7 @@ public class ClearSceneController : MonoBehaviour {
 	public IEnumerator retry() {
 		WaitForBlackOut();
 		AudioManager.instance._SE_Play	("Button",false);
-		float fWaitTime = 1.0f;
-		yield return new WaitForSeconds( fWaitTime );
+		yield return new WaitForSeconds( 1.0f );
 		if( GameinfoScript.challengeStageNum > 1 ) {
 			GameinfoScript.challengeStageNum--;
 		}

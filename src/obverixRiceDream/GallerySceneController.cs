@@ -39,7 +39,7 @@ public class GallerySceneController : MonoBehaviour {
 		if( iGallery1Flg == 1 ){
 			goLoadPrefab = (GameObject)Resources.Load( "Prefabs/GalleryScene/Photo1", typeof( GameObject ) );
 			goGalleryIcon1 = (GameObject)Instantiate( goLoadPrefab, this.transform.position,  this.transform.rotation );
-			ajustInstantiateObj( goGalleryIcon1, goUIPanel,  new Vector3( 0.0f , 30.0f , 0.0f ), iconScale);
+			ajustInstantiateObj( goGalleryIcon1, goUIPanel,  IconLock1Pos, iconScale);
 		}else{
 			goGalleryLock1 = (GameObject)Instantiate( goLoadPrefabLock, this.transform.position,  this.transform.rotation );
 			ajustInstantiateObj( goGalleryLock1, goUIPanel,  IconLock1Pos, iconLockScale);
@@ -73,7 +73,7 @@ public class GallerySceneController : MonoBehaviour {
 	protected void ajustInstantiateObj( GameObject ajustObj, GameObject parentObj, Vector3 pos, Vector3 scale ){
 		ajustObj.transform.parent = parentObj.transform ;
 		ajustObj.transform.localScale = scale;
-		ajustObj.transform.localPosition = new Vector3( pos.x, pos.y, pos.z );
+		ajustObj.transform.localPosition = pos;
 	}
 
 	private void Update () {

@@ -10,16 +10,14 @@ public class LibCsvParser : MonoBehaviour {
 	/// <param name="csvtext">Csvtext.</param>
 	public static string[,] CSVLoad(ref TextAsset csvtext)
 	{
-		string[,] s = SplitCsvGrid(csvtext.text);
-		return s;
+		return SplitCsvGrid(csvtext.text);
 	}
 	/// <summary>
 	/// string型からの読み込み.
 	/// </summary>	
 	/// <param name="csvtext">Csvtext.</param>
 	public static string[,] CSVLoad(string csvtext){
-		string[,] s = SplitCsvGrid(csvtext);		
-		return s;
+		return SplitCsvGrid(csvtext);
 	}
 
 	/// <summary>

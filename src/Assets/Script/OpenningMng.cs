@@ -250,7 +250,7 @@ public class OpenningMng : MonoBehaviour {
 			twaIllust.enabled = true;
 			uisIllust.alpha = 0.0f;
 			
-			TweenAlpha.Begin( goIllust, 2.0f, 1.0f );
+			TweenAlpha.Begin( goIllust, waitTimeIllust, 1.0f );
 			
 			yield return new WaitForSeconds( 0.7f );
 			goText.SetActive(true);
