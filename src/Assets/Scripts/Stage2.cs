@@ -341,19 +341,19 @@ public class Stage2 : MonoBehaviour {
 
 	public void zoomStartClick(string[] argumentArr){
 		if(!gameManagerObj.bMoveOKFlg) return;
-		int tmpInt = int.Parse(argumentArr[0]);
-		string tmpStr= argumentArr[1];	
+		int iZoomPanelNo = int.Parse(argumentArr[0]);
+		string strZoomType= argumentArr[1];	
 		zmObjAllNoneActive();
-		gameManagerObj.baseZoomStartClick(tmpStr,tmpInt);
-		switch(tmpStr){
+		gameManagerObj.baseZoomStartClick(strZoomType,iZoomPanelNo);
+		switch(strZoomType){
 		case "Item1":
 			
 			gameManagerObj.GCtalkingframemanager.StartTalkingSolo(2,"Item");
 			
 			goZmBaketsuRope = MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Item/ZmBaketsuRope", gameManagerObj.goUIPanel.transform);
 			gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-			gameManagerObj.gbmSerifFotter.strArgument = tmpStr;
-			gameManagerObj.gbmSerifFotter.intArgument = tmpInt;
+			gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+			gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 			gameManagerObj.uisZmItem1Img.spriteName = "item_baketsu";
 			gameManagerObj.gbmZmItem1.functionName = "baketsuViewChange";
 			gameManagerObj.gbmZmItem1.intArgument = 1;
@@ -366,8 +366,8 @@ public class Stage2 : MonoBehaviour {
 			gameManagerObj.GCtalkingframemanager.StartTalkingSolo(14,"Item");
 			
 			gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-			gameManagerObj.gbmSerifFotter.strArgument = tmpStr;
-			gameManagerObj.gbmSerifFotter.intArgument = tmpInt;
+			gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+			gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 			gameManagerObj.uisZmItem2Img.spriteName = "item_Lever";
 			
 			break;
@@ -377,8 +377,8 @@ public class Stage2 : MonoBehaviour {
 			gameManagerObj.GCtalkingframemanager.StartTalkingSolo(11,"Item");
 			
 			gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-			gameManagerObj.gbmSerifFotter.strArgument = tmpStr;
-			gameManagerObj.gbmSerifFotter.intArgument = tmpInt;
+			gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+			gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 			gameManagerObj.uisZmItem3Img.spriteName = "item_Penchi";
 			
 			break;
@@ -389,8 +389,8 @@ public class Stage2 : MonoBehaviour {
 			
 
 			gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-			gameManagerObj.gbmSerifFotter.strArgument = tmpStr;
-			gameManagerObj.gbmSerifFotter.intArgument = tmpInt;
+			gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+			gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 			gameManagerObj.uisZmItem4Img.spriteName = "item_Lamp";
 			
 			
@@ -406,8 +406,8 @@ public class Stage2 : MonoBehaviour {
 				gameManagerObj.gbmZmItem5.intArgument = 0 ;
 			}
 			gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-			gameManagerObj.gbmSerifFotter.strArgument = tmpStr;
-			gameManagerObj.gbmSerifFotter.intArgument = tmpInt;
+			gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+			gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 			gameManagerObj.uisZmItem5Img.spriteName = "item_Bin";
 			
 			if(!gameManagerObj.item8GetFlg)
@@ -425,8 +425,8 @@ public class Stage2 : MonoBehaviour {
 			
 			
 			gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-			gameManagerObj.gbmSerifFotter.strArgument = tmpStr;
-			gameManagerObj.gbmSerifFotter.intArgument = tmpInt;
+			gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+			gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 			gameManagerObj.uisZmItem6Img.spriteName = "item_baketsu";
 			
 			goZmBaketsuRope = MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Item/ZmBaketsuRope", gameManagerObj.goUIPanel.transform);
@@ -447,8 +447,8 @@ public class Stage2 : MonoBehaviour {
 			gameManagerObj.GCtalkingframemanager.StartTalkingSolo(12,"Item");
 			
 			gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-			gameManagerObj.gbmSerifFotter.strArgument = tmpStr;
-			gameManagerObj.gbmSerifFotter.intArgument = tmpInt;
+			gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+			gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 			gameManagerObj.uisZmItem7Img.spriteName = "item_Harigane";
 			
 			break;
@@ -459,8 +459,8 @@ public class Stage2 : MonoBehaviour {
 			
 			
 			gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-			gameManagerObj.gbmSerifFotter.strArgument = tmpStr;
-			gameManagerObj.gbmSerifFotter.intArgument = tmpInt;
+			gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+			gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 			gameManagerObj.uisZmItem8Img.spriteName = "item_Memo";
 			
 			break;
@@ -507,10 +507,10 @@ public class Stage2 : MonoBehaviour {
 	void zoomEndClick(string[] argumentArr)
 	{
 		if(!gameManagerObj.bMoveOKFlg) return;
-		int tmpInt = int.Parse(argumentArr[0]);
-		string tmpStr= argumentArr[1];	
-		gameManagerObj.baseZoomEndClick(tmpStr,tmpInt);
-		switch(tmpStr){
+		int iZoomPanelNo = int.Parse(argumentArr[0]);
+		string strZoomType= argumentArr[1];	
+		gameManagerObj.baseZoomEndClick(strZoomType,iZoomPanelNo);
+		switch(strZoomType){
 		case "Item1":
 			
 			if(goZmBaketsuRope)
@@ -1267,14 +1267,14 @@ public class Stage2 : MonoBehaviour {
 		}
 	}
 	public void shelfUpperClick(string[] argumentArr){
-		int tmpInt = int.Parse(argumentArr[0]);
-		string tmpStr= argumentArr[1];
-		gameManagerObj.baseShelfUpperClick(tmpStr,tmpInt);
+		int clickPlace = int.Parse(argumentArr[0]);
+		string actType= argumentArr[1];
+		gameManagerObj.baseShelfUpperClick(actType,clickPlace);
 		
-		if(tmpInt == 1 && !gameManagerObj.bShelfUpperFlg)
+		if(clickPlace == 1 && !gameManagerObj.bShelfUpperFlg)
 		{
 			gameManagerObj.GCtalkingframemanager.StartTalkingSolo(27,"Common"); 
-		}else if(tmpStr == "Open" && tmpInt == 2 && gameManagerObj.bHariganeReleaseFlg && !gameManagerObj.item4GetFlg)
+		}else if(actType == "Open" && clickPlace == 2 && gameManagerObj.bHariganeReleaseFlg && !gameManagerObj.item4GetFlg)
 		{
 			goLump = MyMethod._ObjectInstanceStartRetrun(
 				"Prefabs/GameSecne/View3/LumpShelf",
@@ -1284,7 +1284,7 @@ public class Stage2 : MonoBehaviour {
 				
 				);
 			
-		}else if(tmpStr == "Close" && tmpInt == 2)
+		}else if(actType == "Close" && clickPlace == 2)
 		{
 			if(goLump)
 			{
@@ -1295,9 +1295,9 @@ public class Stage2 : MonoBehaviour {
 	}
 
 	public void shelfUnderClick(string[] argumentArr){
-		int tmpInt = int.Parse(argumentArr[0]);
-		string tmpStr= argumentArr[1];
-		gameManagerObj.baseShelfUnderClick(tmpStr,tmpInt);
+		int clickPlace = int.Parse(argumentArr[0]);
+		string actType= argumentArr[1];
+		gameManagerObj.baseShelfUnderClick(actType,clickPlace);
 	}
 	
 	public void lumpClick(){
@@ -1312,8 +1312,8 @@ public class Stage2 : MonoBehaviour {
 			gameManagerObj.goZmLump = null;
 			gameManagerObj.goZmLump = MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View3/ZmLumpOn", gameManagerObj.goPanelZoom.transform);
 			gameManagerObj.goZmLump.SetActive(false);
-			UISprite tmpUisClear = gameManagerObj.goZmLump.GetComponent<UISprite>();
-			tmpUisClear.alpha = 0;
+			UISprite uisZmLump = gameManagerObj.goZmLump.GetComponent<UISprite>();
+			uisZmLump.alpha = 0;
 			gameManagerObj.goZmLump.SetActive(true);
 			TweenAlpha.Begin(gameManagerObj.goZmLump , 0.5f , 1f);
 			gameManagerObj.goLumpOnView = MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View3/LumpOnView", gameManagerObj.goPanelZoom.transform);

@@ -1067,10 +1067,10 @@ public class Stage4 : MonoBehaviour {
 	public void shelfUpperClick(string[] argumentArr)
 	{
 		//引数の型変換
-		int paramMoveNo = int.Parse(argumentArr[0]);
-		string paramZMObjName = argumentArr[1];
+		int clickPlace = int.Parse(argumentArr[0]);
+		string actType = argumentArr[1];
 
-        gameManagerObj.baseShelfUpperClick(paramZMObjName, paramMoveNo);
+        gameManagerObj.baseShelfUpperClick(actType, clickPlace);
     }
 
 	/// <summary>
@@ -1079,10 +1079,10 @@ public class Stage4 : MonoBehaviour {
 	public void shelfUnderClick(string[] argumentArr)
 	{
 		//引数の型変換
-		int paramMoveNo = int.Parse(argumentArr[0]);
-		string paramZMObjName = argumentArr[1];
+		int clickPlace = int.Parse(argumentArr[0]);
+		string actType = argumentArr[1];
         
-        gameManagerObj.baseShelfUnderClick(paramZMObjName, paramMoveNo);
+        gameManagerObj.baseShelfUnderClick(actType, clickPlace);
     }
 
 	/// <summary>

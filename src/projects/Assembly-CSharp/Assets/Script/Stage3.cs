@@ -39,7 +39,7 @@ public class Stage3 : MonoBehaviour {
 	private GameObject goBlackOut;
 
 	private string strLockWord = "8012";
-	private string secretWordShelf = "14532";
+	private string secretWordBoard = "14532";
 
 	private bool bRisuTapOkFlg = true;
 	private int iRoadStep = 1;
@@ -343,7 +343,7 @@ public class Stage3 : MonoBehaviour {
 			gameManagerObj.iLockNumberColor3.ToString() + gameManagerObj.iLockNumberColor4.ToString() + gameManagerObj.iLockNumberColor5.ToString();
 
 		//パスワードと比較し、正解なら開く
-		if ((secretWordShelf == gameManagerObj.strLockText) && (gameManagerObj.bColorPanelOKFlg == false)) {
+		if ((secretWordBoard == gameManagerObj.strLockText) && (gameManagerObj.bColorPanelOKFlg == false)) {
 			gameManagerObj.bMoveOKFlg = false;
 			AudioManager.instance._SE_Play("KeyOpen", false); //扉解除の音
 
@@ -415,30 +415,30 @@ public class Stage3 : MonoBehaviour {
 	public void risuClick() {
 		if (!gameManagerObj.bMoveOKFlg || !bRisuTapOkFlg)
 			return;
-			int tmpVal = 0;
+			int talkIndex = 0;
 		
 		AudioManager.instance._SE_Play("Zoom", false);
 		switch (iRoadStep) {
 			case 1:
-				tmpVal = 4;
+				talkIndex = 4;
 				break;
 			case 2:
-				tmpVal = 30;
+				talkIndex = 30;
 				break;
 			case 3:
-				tmpVal = 61;
+				talkIndex = 61;
 				break;
 			case 4:
-				tmpVal = 93;
+				talkIndex = 93;
 				break;
 			case 5:
-				tmpVal = 133;
+				talkIndex = 133;
 				break;
 			case 6:
-				tmpVal = 163;
+				talkIndex = 163;
 				break;
 		}
-		gameManagerObj.GCtalkingframemanager.StartTalking(tmpVal);
+		gameManagerObj.GCtalkingframemanager.StartTalking(talkIndex);
 	}
 	public void questionRisuClick(int talkIndex) {
 		if (!gameManagerObj.bMoveOKFlg || !bRisuTapOkFlg)
