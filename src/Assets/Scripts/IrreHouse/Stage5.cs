@@ -382,36 +382,35 @@ public class Stage5 : MonoBehaviour
 		{
 			return;
 		}
-		int viewNum = int.Parse(argumentArr[0]);
-		string handleStr = argumentArr[1];
+		int iZoomPanelNo = int.Parse(argumentArr[0]);
+		string strZoomType = argumentArr[1];
 		this.zmObjAllNoneActive();
-		this.gameManagerObj.baseZoomStartClick(handleStr, viewNum);
-		string text = handleStr;
-		if (text != null)
+		this.gameManagerObj.baseZoomStartClick(strZoomType, iZoomPanelNo);
+		if (strZoomType != null)
 		{
-			if (!(text == "Item1"))
+			if (!(strZoomType == "Item1"))
 			{
-				if (!(text == "Item2"))
+				if (!(strZoomType == "Item2"))
 				{
-					if (!(text == "Item3"))
+					if (!(strZoomType == "Item3"))
 					{
-						if (!(text == "Item4"))
+						if (!(strZoomType == "Item4"))
 						{
-							if (!(text == "Item5"))
+							if (!(strZoomType == "Item5"))
 							{
-								if (!(text == "Item6"))
+								if (!(strZoomType == "Item6"))
 								{
-									if (!(text == "Item7"))
+									if (!(strZoomType == "Item7"))
 									{
-										if (text == "Item8")
+										if (strZoomType == "Item8")
 										{
 											this.gameManagerObj.GCtalkingframemanager.StartTalkingSolo(16, "Item");
 											this.gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-											this.gameManagerObj.gbmSerifFotter.strArgument = handleStr;
-											this.gameManagerObj.gbmSerifFotter.intArgument = viewNum;
+											this.gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+											this.gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 											this.gameManagerObj.uisZmItem8Img.spriteName = "item_Memo";
 										}
-										else if (text == "Paper")
+										else if (strZoomType == "Paper")
 										{
 											if (this.bSumiUseFlg)
 											{
@@ -419,7 +418,7 @@ public class Stage5 : MonoBehaviour
 												this.goPaperSumi.SetActive(true);
 											}
 										}
-										else if (text == "Tsubo")
+										else if (strZoomType == "Tsubo")
 										{
 											if (!this.gameManagerObj.item4GetFlg)
 											{
@@ -431,8 +430,8 @@ public class Stage5 : MonoBehaviour
 									{
 										this.gameManagerObj.GCtalkingframemanager.StartTalkingSolo(32, "Item");
 										this.gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-										this.gameManagerObj.gbmSerifFotter.strArgument = handleStr;
-										this.gameManagerObj.gbmSerifFotter.intArgument = viewNum;
+										this.gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+										this.gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 										this.gameManagerObj.uisZmItem7Img.spriteName = "item_Key4";
 										if (this.gameManagerObj.item7GetFlg)
 										{
@@ -450,8 +449,8 @@ public class Stage5 : MonoBehaviour
 										this.gameManagerObj.GCtalkingframemanager.StartTalkingSolo(31, "Item");
 									}
 									this.gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-									this.gameManagerObj.gbmSerifFotter.strArgument = handleStr;
-									this.gameManagerObj.gbmSerifFotter.intArgument = viewNum;
+									this.gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+									this.gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 									this.gameManagerObj.uisZmItem6Img.spriteName = "item_Box3";
 									this.goBox3Cover = MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Item/Box3/Box3Cover", this.gameManagerObj.goPanelZoom.transform);
 									this.uisBox3Cover = (UISprite)this.goBox3Cover.GetComponent("UISprite");
@@ -491,8 +490,8 @@ public class Stage5 : MonoBehaviour
 									this.gameManagerObj.uisZmItem5Img.spriteName = "item_Key3";
 								}
 								this.gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-								this.gameManagerObj.gbmSerifFotter.strArgument = handleStr;
-								this.gameManagerObj.gbmSerifFotter.intArgument = viewNum;
+								this.gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+								this.gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 								if (this.gameManagerObj.item5GetFlg)
 								{
 									this.gameManagerObj.gbmZmItem5.functionName = "mergeKey";
@@ -506,8 +505,8 @@ public class Stage5 : MonoBehaviour
 						{
 							this.gameManagerObj.GCtalkingframemanager.StartTalkingSolo(29, "Item");
 							this.gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-							this.gameManagerObj.gbmSerifFotter.strArgument = handleStr;
-							this.gameManagerObj.gbmSerifFotter.intArgument = viewNum;
+							this.gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+							this.gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 							this.gameManagerObj.uisZmItem4Img.spriteName = "item_Sumi";
 						}
 					}
@@ -515,8 +514,8 @@ public class Stage5 : MonoBehaviour
 					{
 						this.gameManagerObj.GCtalkingframemanager.StartTalkingSolo(28, "Item");
 						this.gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-						this.gameManagerObj.gbmSerifFotter.strArgument = handleStr;
-						this.gameManagerObj.gbmSerifFotter.intArgument = viewNum;
+						this.gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+						this.gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 						this.gameManagerObj.uisZmItem3Img.spriteName = "item_Coin";
 					}
 				}
@@ -531,8 +530,8 @@ public class Stage5 : MonoBehaviour
 						this.gameManagerObj.GCtalkingframemanager.StartTalkingSolo(27, "Item");
 					}
 					this.gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-					this.gameManagerObj.gbmSerifFotter.strArgument = handleStr;
-					this.gameManagerObj.gbmSerifFotter.intArgument = viewNum;
+					this.gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+					this.gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 					this.gameManagerObj.uisZmItem2Img.spriteName = "item_Oil";
 					if (this.gameManagerObj.item2GetFlg)
 					{
@@ -546,8 +545,8 @@ public class Stage5 : MonoBehaviour
 			{
 				this.gameManagerObj.GCtalkingframemanager.StartTalkingSolo(12, "Item");
 				this.gameManagerObj.gbmSerifFotter.functionName = "zoomEndClick";
-				this.gameManagerObj.gbmSerifFotter.strArgument = handleStr;
-				this.gameManagerObj.gbmSerifFotter.intArgument = viewNum;
+				this.gameManagerObj.gbmSerifFotter.strArgument = strZoomType;
+				this.gameManagerObj.gbmSerifFotter.intArgument = iZoomPanelNo;
 				this.gameManagerObj.uisZmItem1Img.spriteName = "item_Harigane";
 			}
 		}
@@ -560,36 +559,35 @@ public class Stage5 : MonoBehaviour
 		{
 			return;
 		}
-		int viewNum = int.Parse(argumentArr[0]);
-		string handleStr = argumentArr[1];
-		this.gameManagerObj.baseZoomEndClick(handleStr, viewNum);
+		int iZoomPanelNo = int.Parse(argumentArr[0]);
+		string strZoomType = argumentArr[1];
+		this.gameManagerObj.baseZoomEndClick(strZoomType, iZoomPanelNo);
 		this.clickStep = 0;
-		string text = handleStr;
-		if (text != null)
+		if (strZoomType != null)
 		{
-			if (!(text == "Item1"))
+			if (!(strZoomType == "Item1"))
 			{
-				if (!(text == "Item2"))
+				if (!(strZoomType == "Item2"))
 				{
-					if (!(text == "Item3"))
+					if (!(strZoomType == "Item3"))
 					{
-						if (!(text == "Item4"))
+						if (!(strZoomType == "Item4"))
 						{
-							if (!(text == "Item5"))
+							if (!(strZoomType == "Item5"))
 							{
-								if (!(text == "Item6"))
+								if (!(strZoomType == "Item6"))
 								{
-									if (!(text == "Item7"))
+									if (!(strZoomType == "Item7"))
 									{
-										if (!(text == "Post"))
+										if (!(strZoomType == "Post"))
 										{
-											if (!(text == "WallShelf"))
+											if (!(strZoomType == "WallShelf"))
 											{
-												if (!(text == "PullOut"))
+												if (!(strZoomType == "PullOut"))
 												{
-													if (!(text == "PullOutLock"))
+													if (!(strZoomType == "PullOutLock"))
 													{
-														if (text == "Tsubo")
+														if (strZoomType == "Tsubo")
 														{
 															if (this.goSumi)
 															{
@@ -932,8 +930,8 @@ public class Stage5 : MonoBehaviour
 			{
 				this.goAbrasashiTop = MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Item/AbrasashiTop", this.gameManagerObj.goPanelZoom.transform);
 			}
-			UISprite uISprite = (UISprite)this.goAbrasashiTop.GetComponent("UISprite");
-			uISprite.spriteName = "item_Oil2_Open";
+			UISprite uisAbrasashiTop = (UISprite)this.goAbrasashiTop.GetComponent("UISprite");
+			uisAbrasashiTop.spriteName = "item_Oil2_Open";
 			this.clickStep++;
 			if (this.bAburasahiFullFlg)
 			{
@@ -1057,16 +1055,16 @@ public class Stage5 : MonoBehaviour
 
 	public void shelfUpperClick(string[] argumentArr)
 	{
-		int ViewNumber = int.Parse(argumentArr[0]);
-		string handleStr = argumentArr[1];
-		this.gameManagerObj.baseShelfUpperClick(handleStr, ViewNumber);
+		int clickPlace = int.Parse(argumentArr[0]);
+		string actType = argumentArr[1];
+		this.gameManagerObj.baseShelfUpperClick(actType, clickPlace);
 	}
 
 	public void shelfUnderClick(string[] argumentArr)
 	{
-		int ViewNumber = int.Parse(argumentArr[0]);
-		string handleStr = argumentArr[1];
-		this.gameManagerObj.baseShelfUnderClick(handleStr, ViewNumber);
+		int clickPlace = int.Parse(argumentArr[0]);
+		string actType = argumentArr[1];
+		this.gameManagerObj.baseShelfUnderClick(actType, clickPlace);
 	}
 
 	public void lumpClick()
@@ -1185,10 +1183,10 @@ public class Stage5 : MonoBehaviour
 
 	public void wallShelfClick(string[] argumentArr)
 	{
-		int viewNum = int.Parse(argumentArr[0]);
+		int clickPlace = int.Parse(argumentArr[0]);
 		string actType = argumentArr[1];
-		this.gameManagerObj.baseWallShelfClick(actType, viewNum);
-		if (actType == "Open" && !this.gameManagerObj.item3GetFlg && viewNum == 1)
+		this.gameManagerObj.baseWallShelfClick(actType, clickPlace);
+		if (actType == "Open" && !this.gameManagerObj.item3GetFlg && clickPlace == 1)
 		{
 			this.goCoin = MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View7/Coin", this.gameManagerObj.goPanelZoom.transform);
 		}
