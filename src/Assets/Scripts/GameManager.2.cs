@@ -448,10 +448,10 @@ public partial class GameManager : MonoBehaviour
 
     public void zoomText(string[] argumentArr)
     {
-        int num = int.Parse(argumentArr[0]);
-        string dataNum = argumentArr[1];
+        int textIndex = int.Parse(argumentArr[0]);
+        string fileType = argumentArr[1];
 
-        GCtalkingframemanager.StartTalkingSolo(num, dataNum);
+        GCtalkingframemanager.StartTalkingSolo(textIndex, fileType);
     }
 
     public void callZmBg()

@@ -358,8 +358,8 @@ public partial class GameManager : MonoBehaviour {
 
 	}
     
-    public void chgItemChoiceBg(bool fActive,int itemNo){
-		goItemChoiceBg.gameObject.SetActive (fActive);
+    public void chgItemChoiceBg(bool bActive,int itemNo){
+		goItemChoiceBg.gameObject.SetActive (bActive);
 	}
 	
 	public void ofItemIconChoiceOtherBg(int itemNo){

@@ -1552,7 +1552,7 @@ public partial class GameManager : MonoBehaviour
     public GameObject goPanelObj;				//パネル画面数式読み込み用
 
     [System.NonSerialized]
-    public int tmpPanelViewNumber;              //パネル画面数式読み込み用、参照シーンへ導く
+    public int prevPanelViewNumber;              //パネル画面数式読み込み用、参照シーンへ導く
     #endregion パネル画面呼び出し先配列用
 
     #region アトラス移し替え用

@@ -69,7 +69,7 @@ private IEnumerator WaitForIt(UISpriteAnimation uisaTarget)
 
 void Awake()
 {
-    methodObj = base.gameObject.GetComponent<ObjectMethod>();
+    methodObj = gameObject.GetComponent<ObjectMethod>();
     methodObj.StartCoroutine("WaitForBlackIn",1.0f);
 
     if(goFooter)
@@ -107,7 +107,7 @@ bcBg = goBg.GetComponent<BoxCollider>();
 
 goFrame = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/Frame", goUIPanel.transform);
 
-GCtalkingframemanager = base.GetComponent<TalkingFrameManager>();
+GCtalkingframemanager = GetComponent<TalkingFrameManager>();
 
 goHeader       = goUIPanel.transform.FindChild("Header").gameObject;
 goPlace       = goHeader.transform.FindChild("Place").gameObject;
@@ -307,7 +307,7 @@ case 1:
     case 13:
     //間取りビューに変わるタイミングで止まってしまうため、
     //Lampから移動の場合だけ止める
-    if ( tmpPanelViewNumber >= 4 && tmpPanelViewNumber != 13 )
+    if ( prevPanelViewNumber >= 4 && prevPanelViewNumber != 13 )
 	{
 	//最初からBGMをかける
 	AudioManager.instance._BGM_StopALL( false );
@@ -326,7 +326,7 @@ case 1:
     //水門ビュー
     case 5:
     case 6:
-    if ( tmpPanelViewNumber != 5 && tmpPanelViewNumber != 6 )
+    if ( prevPanelViewNumber != 5 && prevPanelViewNumber != 6 )
 	{
 	//最初からBGMをかける
 	AudioManager.instance._BGM_StopALL( false );
@@ -341,7 +341,7 @@ case 1:
     case 9:
     case 10:
     case 11:
-    if(tmpPanelViewNumber >= 12 || tmpPanelViewNumber <= 6 )
+    if(prevPanelViewNumber >= 12 || prevPanelViewNumber <= 6 )
     {
     //最初からBGMをかける
 	AudioManager.instance._BGM_StopALL( false );
@@ -411,7 +411,7 @@ public void baseFooterViewChangeClick(int paramViewNumber)
 {
 AudioManager.instance._SE_Play("Walk",false);
 
-tmpPanelViewNumber = panelViewNumber;
+prevPanelViewNumber = panelViewNumber;
 panelViewNumber = paramViewNumber;
 
 //BGM切り替え
@@ -696,13 +696,13 @@ goBg = null;
 
 //ビューを削除
 view6CommonObjDestroy();
-int tmpClearStage = GameinfoScript.getClearStage();
-int tmpChallengeStage = GameinfoScript.challengeStageNum;
-GameinfoScript.setRecentClearStage( tmpChallengeStage );
-if ( tmpClearStage <= GameinfoScript.challengeStageNum )
+int clearStage = GameinfoScript.getClearStage();
+int challengeStage = GameinfoScript.challengeStageNum;
+GameinfoScript.setRecentClearStage( challengeStage );
+if ( clearStage <= GameinfoScript.challengeStageNum )
 {
 GameinfoScript.setClearStage( GameinfoScript.challengeStageNum );
-tmpClearStage = GameinfoScript.getClearStage();
+clearStage = GameinfoScript.getClearStage();
 }
 
 Destroy(goBlackOut,1f);
@@ -792,7 +792,7 @@ yield return new WaitForSeconds(0.3f);
 
 GameinfoScript.challengeStageNum++;
 
-if ( tmpChallengeStage >= 10 )
+if ( challengeStage >= 10 )
 {
 GameinfoScript.bTrueEndFlg = true;
 Application.LoadLevel("OpenningScene");
