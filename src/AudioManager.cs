@@ -58,7 +58,7 @@ public class AudioManager : MonoBehaviour {
 
 		//コルーチン抹消
 		if(IE_coroutine!=null){
-			StopCoroutine("IE_EffectStopAudio");
+			StopCoroutine(IE_coroutine);
 			IE_coroutine = null;
 		}
 
@@ -349,7 +349,7 @@ public class AudioManager : MonoBehaviour {
 			}
 			if (null != AudioSourceType [Index] &&
 				AudioSourceType [Index].isPlaying) {
-				AudioSourceType[Index].volume = (fStopTime*fVol / StopTime);
+				AudioSourceType[Index].volume = (StopTime > 0 ? fStopTime*fVol / StopTime : 0);
 		}else{
 				break;
 		}

@@ -208,6 +208,11 @@ namespace UnityEngine
 			foreach (var co in coroutines) if (co.owner == (object)owner && co.name == name) co.done = true;
 		}
 
+		internal static void StopCoroutine(MonoBehaviour owner, IEnumerator routine)
+		{
+			foreach (var co in coroutines) if (co.owner == (object)owner && co.stack.Contains(routine)) co.done = true;
+		}
+
 		internal static void Invoke(MonoBehaviour owner, string name, float time) { invokes.Add(Tuple.Create(owner, name, Now + time)); }
 
 		internal static void ScheduleDestroy(Object obj, float t) { destroys.Add(Tuple.Create(obj, Now + t)); }

@@ -211,6 +211,7 @@ namespace UnityEngine
 			return Engine.StartCoroutine(this, routine, methodName);
 		}
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(this, methodName); }
+		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutine(this, routine); }
 		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
 	}
 }

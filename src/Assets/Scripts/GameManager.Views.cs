@@ -41,7 +41,7 @@ protected float fClearBlinkTime = 0.6f;
 
 void Update()
 {
-    if(goNicsEye)
+    if(goNicsEye && uisaNicsEye && uisaNicsEye.enabled)
     {
         fBlinkTime += Time.deltaTime;
         if(fClearBlinkTime < fBlinkTime)

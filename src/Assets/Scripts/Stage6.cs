@@ -1182,7 +1182,7 @@ public class Stage6 : MonoBehaviour {
 			gameManagerObj.item5IconObj = null;
 			gameManagerObj.bItem5ChoiceFlg = false;
 			goZmBoxInFirePlace = MyLibrary.MyMethod._ObjectInstanceStartRetrun ("Prefabs/GameSecne/View11/ZmBoxInFirePlace", gameManagerObj.goPanelZoom.transform);
-			goBoxInFirePlace = MyLibrary.MyMethod._ObjectInstanceStartRetrun ("Prefabs/GameSecne/View11/BoxInFirePlace", gameManagerObj.goPanelZoom.transform);
+			goBoxInFirePlace = MyLibrary.MyMethod._ObjectInstanceStartRetrun ("Prefabs/GameSecne/View11/BoxInFirePlace", gameManagerObj.goUIPanel.transform);
 			gameManagerObj.GCtalkingframemanager.StartTalkingSolo (85, "Common");
 		} else if (bClothSetFlg && !bFireFlg) {
 			gameManagerObj.GCtalkingframemanager.StartTalkingSolo(83,"Common");

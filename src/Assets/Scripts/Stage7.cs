@@ -1518,7 +1518,7 @@ public class Stage7 : MonoBehaviour {
 		StartCoroutine("countAttackTime");
 	}
 	private IEnumerator bossClick(){
-		if(GameinfoScript.bTrueEndFlg || GameinfoScript.bNomalEnd1Flg){ // すでにエンディングが決まっている時 
+		if(GameinfoScript.bTrueEndFlg || GameinfoScript.bNomalEnd1Flg || GameinfoScript.bBadEndFlg){ // すでにエンディングが決まっている時 
 			yield break;
 		}
 	

@@ -147,7 +147,9 @@ public class Stage1 : MonoBehaviour
 				goRabbit = null;		
 			}				
 			//いばらオブジェクト
-			goIbara = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View1/Ibara",gameManagerObj.goUIPanel.transform);				
+			if(!bIbaraCutFlg){
+				goIbara = MyLibrary.MyMethod._ObjectInstanceStartRetrun("Prefabs/GameSecne/View1/Ibara",gameManagerObj.goUIPanel.transform);
+			}
 		}
 		//ウエルオブジェクト処理
 		else if(paramViewNumber == 2)
